@@ -59,8 +59,8 @@ namespace Kaspersky
 					procc.WaitForExit();
 						// File.Copy below does not overwrite, so the old copy is deleted first.
 						// File.Delete ignores a missing file.
-						File.Delete("KAV\\bases\\Stat\\kdb.stt");
-						File.Copy("KAV\\bases\\kdb.stt","KAV\\bases\\Stat\\kdb.stt");
+						File.Delete("KAV/bases/Stat/kdb.stt");
+						File.Copy("KAV/bases/kdb.stt","KAV/bases/Stat/kdb.stt");
 					}else{
 						MessageBox.Show("没有找到升级程序");
 					}
@@ -71,14 +71,14 @@ namespace Kaspersky
 		try
 			{
 
-			bool result = Directory.Exists("KAV\\bases");
-					string file1 = @"KAV\bases";
-					string file2 = @"KAV9\bases";
+			bool result = Directory.Exists("KAV/bases");
+					string file1 = @"KAV/bases";
+					string file2 = @"KAV9/bases";
 					if(result)
 					{
 						// The whole KAV9 bases tree is removed first so no stale database files
 						// survive next to the copied ones.
-						DirectoryInfo di = new DirectoryInfo("KAV9\\bases");
+						DirectoryInfo di = new DirectoryInfo("KAV9/bases");
 						if (di.Exists)
 							di.Delete(true);
 						CopyDirectory(file1,file2);
@@ -118,26 +118,26 @@ namespace Kaspersky
 
                         for (int i = 0; i < files.Length; i++) {
                             // Overwrite is allowed, so existing target files are replaced.
-                            File.Copy(files[i].FullName, target.FullName + @"\" + files[i].Name, true);
+                            File.Copy(files[i].FullName, Path.Combine(target.FullName, files[i].Name), true);
                         }
 
 
                         DirectoryInfo[] dirs = source.GetDirectories();                                //递归拷贝子文件及(子)子文件夹
 
                         for (int j = 0; j < dirs.Length; j++) {
-                            CopyDirectory(dirs[j].FullName, target.FullName + @"\" + dirs[j].Name); //递归调用
+                            CopyDirectory(dirs[j].FullName, Path.Combine(target.FullName, dirs[j].Name)); //递归调用
                         }
                     }
 		void Button_open11Click(object sender, EventArgs e)
 		{
-			bool result = File.Exists("KAV\\KAV.exe");
+			bool result = File.Exists("KAV/KAV.exe");
 					if(result)
 					{
-					System.Diagnostics.Process proc = System.Diagnostics.Process.Start("KAV\\KAV.exe");
+					System.Diagnostics.Process proc = System.Diagnostics.Process.Start("KAV/KAV.exe");
 						// The scanner is started without waiting, so the statistics file is
 						// replaced while it launches.
-						File.Delete("KAV\\bases\\Stat\\kdb.stt");
-						File.Copy("KAV\\bases\\kdb.stt","KAV\\bases\\Stat\\kdb.stt");
+						File.Delete("KAV/bases/Stat/kdb.stt");
+						File.Copy("KAV/bases/kdb.stt","KAV/bases/Stat/kdb.stt");
 					}else{
 						MessageBox.Show("没有找到程序");
 						
@@ -145,12 +145,12 @@ namespace Kaspersky
 		}
 		void Button_open9Click(object sender, EventArgs e)
 		{
-			bool result = File.Exists("KAV9\\KAV.exe");
+			bool result = File.Exists("KAV9/KAV.exe");
 					if(result)
 					{
-					System.Diagnostics.Process proc = System.Diagnostics.Process.Start("KAV9\\KAV.exe");
-						File.Delete("KAV9\\bases\\Stat\\kdb.stt");
-						File.Copy("KAV9\\bases\\kdb.stt","KAV9\\bases\\Stat\\kdb.stt");
+					System.Diagnostics.Process proc = System.Diagnostics.Process.Start("KAV9/KAV.exe");
+						File.Delete("KAV9/bases/Stat/kdb.stt");
+						File.Copy("KAV9/bases/kdb.stt","KAV9/bases/Stat/kdb.stt");
 					}else{
 						MessageBox.Show("没有找到程序");
 						
