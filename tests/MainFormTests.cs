@@ -134,9 +134,13 @@ namespace Kaspersky
 		{
 			Assert.Null(Click(button));
 			Assert.Equal(File.ReadAllText(folder + "/bases/kdb.stt"), File.ReadAllText(folder + "/bases/Stat/kdb.stt"));
-			for (int i = 0; i < 100 && !File.Exists("started.txt"); i++)
+			string started = "";
+			for (int i = 0; i < 100 && !started.EndsWith("\n"); i++) {
 				Thread.Sleep(100);
-			Assert.EndsWith("/" + folder + "/KAV.exe\n", File.ReadAllText("started.txt"));
+				if (File.Exists("started.txt"))
+					started = File.ReadAllText("started.txt");
+			}
+			Assert.EndsWith("/" + folder + "/KAV.exe\n", started);
 		}
 	}
 }
