@@ -59,8 +59,14 @@ namespace Kaspersky
 					procc.WaitForExit();
 						// File.Copy below does not overwrite, so the old copy is deleted first.
 						// File.Delete ignores a missing file.
-						File.Delete("KAV/bases/Stat/kdb.stt");
-						File.Copy("KAV/bases/kdb.stt","KAV/bases/Stat/kdb.stt");
+						try
+						{
+							File.Delete("KAV/bases/Stat/kdb.stt");
+							File.Copy("KAV/bases/kdb.stt","KAV/bases/Stat/kdb.stt");
+						}catch(IOException)
+						{
+							MessageBox.Show("复制出现了问题");
+						}
 					}else{
 						MessageBox.Show("没有找到升级程序");
 					}
@@ -136,8 +142,14 @@ namespace Kaspersky
 					System.Diagnostics.Process proc = System.Diagnostics.Process.Start("KAV/KAV.exe");
 						// The scanner is started without waiting, so the statistics file is
 						// replaced while it launches.
-						File.Delete("KAV/bases/Stat/kdb.stt");
-						File.Copy("KAV/bases/kdb.stt","KAV/bases/Stat/kdb.stt");
+						try
+						{
+							File.Delete("KAV/bases/Stat/kdb.stt");
+							File.Copy("KAV/bases/kdb.stt","KAV/bases/Stat/kdb.stt");
+						}catch(IOException)
+						{
+							MessageBox.Show("复制出现了问题");
+						}
 					}else{
 						MessageBox.Show("没有找到程序");
 						
@@ -149,8 +161,14 @@ namespace Kaspersky
 					if(result)
 					{
 					System.Diagnostics.Process proc = System.Diagnostics.Process.Start("KAV9/KAV.exe");
-						File.Delete("KAV9/bases/Stat/kdb.stt");
-						File.Copy("KAV9/bases/kdb.stt","KAV9/bases/Stat/kdb.stt");
+						try
+						{
+							File.Delete("KAV9/bases/Stat/kdb.stt");
+							File.Copy("KAV9/bases/kdb.stt","KAV9/bases/Stat/kdb.stt");
+						}catch(IOException)
+						{
+							MessageBox.Show("复制出现了问题");
+						}
 					}else{
 						MessageBox.Show("没有找到程序");
 						

@@ -142,5 +142,15 @@ namespace Kaspersky
 			}
 			Assert.EndsWith("/" + folder + "/KAV.exe\n", started);
 		}
+
+		[Theory]
+		[InlineData("button_open11", "KAV")]
+		[InlineData("button_open9", "KAV9")]
+		[InlineData("button_update", "KAV")]
+		public void StatRefreshThatFailsSaysSo(string button, string folder)
+		{
+			Directory.Delete(folder + "/bases/Stat", true);
+			Assert.Equal("复制出现了问题", Click(button));
+		}
 	}
 }
