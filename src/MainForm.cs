@@ -50,13 +50,13 @@ namespace Kaspersky
 		void Button_updateClick(object sender, EventArgs e)
 		{
 			
-			bool resultt = File.Exists("update.bat");
-					if(resultt)
+			bool result = File.Exists("update.bat");
+					if(result)
 					{
-						System.Diagnostics.Process procc = System.Diagnostics.Process.Start("update.bat");
+						System.Diagnostics.Process proc = System.Diagnostics.Process.Start("update.bat");
 					// The statistics file is refreshed only after the update script has fully
 					// finished.
-					procc.WaitForExit();
+					proc.WaitForExit();
 						// File.Copy below does not overwrite, so the old copy is deleted first.
 						// File.Delete ignores a missing file.
 						try
