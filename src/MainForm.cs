@@ -139,7 +139,7 @@ namespace Kaspersky
 			bool result = File.Exists("KAV/KAV.exe");
 					if(result)
 					{
-					System.Diagnostics.Process proc = System.Diagnostics.Process.Start("KAV/KAV.exe");
+					System.Diagnostics.Process.Start("KAV/KAV.exe");
 						// The scanner is started without waiting, so the statistics file is
 						// replaced while it launches.
 						try
@@ -160,7 +160,7 @@ namespace Kaspersky
 			bool result = File.Exists("KAV9/KAV.exe");
 					if(result)
 					{
-					System.Diagnostics.Process proc = System.Diagnostics.Process.Start("KAV9/KAV.exe");
+					System.Diagnostics.Process.Start("KAV9/KAV.exe");
 						try
 						{
 							File.Delete("KAV9/bases/Stat/kdb.stt");
