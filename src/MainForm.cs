@@ -78,8 +78,8 @@ namespace Kaspersky
 			{
 
 			bool result = Directory.Exists("KAV/bases");
-					string file1 = @"KAV/bases";
-					string file2 = @"KAV9/bases";
+					string sourceDir = @"KAV/bases";
+					string targetDir = @"KAV9/bases";
 					if(result)
 					{
 						// The whole KAV9 bases tree is removed first so no stale database files
@@ -87,7 +87,7 @@ namespace Kaspersky
 						DirectoryInfo di = new DirectoryInfo("KAV9/bases");
 						if (di.Exists)
 							di.Delete(true);
-						CopyDirectory(file1,file2);
+						CopyDirectory(sourceDir,targetDir);
 						MessageBox.Show("复制成功");
 					}else
 					{
