@@ -23,7 +23,7 @@ namespace Kaspersky
 			this.button_update = new System.Windows.Forms.Button();
 			this.button_unreg = new System.Windows.Forms.Button();
 			this.button_reg = new System.Windows.Forms.Button();
-			this.button1 = new System.Windows.Forms.Button();
+			this.button_notes = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// button_open9
@@ -86,15 +86,15 @@ namespace Kaspersky
 			this.button_reg.UseVisualStyleBackColor = true;
 			this.button_reg.Click += new System.EventHandler(this.Button_regClick);
 			// 
-			// button1
+			// button_notes
 			// 
-			this.button1.Location = new System.Drawing.Point(12, 186);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 23);
-			this.button1.TabIndex = 1;
-			this.button1.Text = "注意事项";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.Button1Click);
+			this.button_notes.Location = new System.Drawing.Point(12, 186);
+			this.button_notes.Name = "button_notes";
+			this.button_notes.Size = new System.Drawing.Size(75, 23);
+			this.button_notes.TabIndex = 1;
+			this.button_notes.Text = "注意事项";
+			this.button_notes.UseVisualStyleBackColor = true;
+			this.button_notes.Click += new System.EventHandler(this.Button_notesClick);
 			// 
 			// MainForm
 			// 
@@ -102,7 +102,7 @@ namespace Kaspersky
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.ClientSize = new System.Drawing.Size(496, 340);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.button_notes);
 			this.Controls.Add(this.button_open9);
 			this.Controls.Add(this.button_open11);
 			this.Controls.Add(this.button_copybase);
@@ -120,6 +120,6 @@ namespace Kaspersky
 		private System.Windows.Forms.Button button_update;
 		private System.Windows.Forms.Button button_unreg;
 		private System.Windows.Forms.Button button_reg;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button button_notes;
 	}
 }

@@ -30,7 +30,7 @@ namespace Kaspersky
 			
 		}
 		
-		void Button1Click(object sender, EventArgs e)
+		void Button_notesClick(object sender, EventArgs e)
 		{
 			MessageBox.Show("复制文件为复制kav11病毒库至kav9程序更新只会更新kav11\n所以使用kav9扫描器的时候请先复制病毒库\nBY：阿明");
 

@@ -73,7 +73,7 @@ namespace Kaspersky
 		[Fact]
 		public void NotesButtonShowsNotes()
 		{
-			Assert.Contains("使用kav9扫描器的时候请先复制病毒库", Click("button1"));
+			Assert.Contains("使用kav9扫描器的时候请先复制病毒库", Click("button_notes"));
 		}
 
 		[Fact]
